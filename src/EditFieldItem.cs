@@ -2,6 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
+
 namespace Attribulator.UI.PropertyGrid
 {
     public class EditFieldItem : Control
@@ -9,6 +11,10 @@ namespace Attribulator.UI.PropertyGrid
         public string FieldName { get; private set; }
         public bool IsChecked { get; private set; }
 
+        static EditFieldItem()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(EditFieldItem), new FrameworkPropertyMetadata(typeof(EditFieldItem)));
+        }
 
         public EditFieldItem(string name, bool isChecked)
         {
